@@ -16,5 +16,15 @@ namespace INVMENU.Properties
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DataSource=localhost;Port=3050;Database=/var/lib/firebird/3.0/data/CONTROLE.FDB;User=SYSDBA;Password=masterkey;Charset=UTF8")]
+        public string Conexao
+        {
+            get
+            {
+                return ((string)(this["Conexao"]));
+            }
+        }
     }
 }
