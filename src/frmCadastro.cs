@@ -50,6 +50,7 @@ namespace INVMENU
             try
             {
                 dgvDados.EndEdit();
+                this.BindingContext[dgvDados.DataSource].EndCurrentEdit();
                 oAdapter.Update((DataTable)dgvDados.DataSource);
                 Carregar();
             }
