@@ -4,15 +4,15 @@ namespace INVMENU
 {
     class FbCommand
     {
-        private string v;
+        private string sComando;
         private FbConnection oConn;
 
         /// <summary>
         /// Only stores the command text and connection it is given.
         /// </summary>
-        public FbCommand(string v, FbConnection oConn)
+        public FbCommand(string sComando, FbConnection oConn)
         {
-            this.v = v;
+            this.sComando = sComando;
             this.oConn = oConn;
         }
     }
