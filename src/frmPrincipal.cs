@@ -43,8 +43,7 @@ namespace INVMENU
 
             // Date comes from the local machine clock, formatted as the current culture's short
             // date, and is set only once at startup.
-            string data_servidor = System.DateTime.Now.ToShortDateString();
-            toolStripStatusLabel1.Text = "Controle - V.1.0.0 - " + data_servidor;
+            toolStripStatusLabel1.Text = "Controle - V.1.0.0 - " + DateTime.Now.ToShortDateString();
         }
 
         private void localToolStripMenuItem_Click(object sender, EventArgs e)
